@@ -40,7 +40,6 @@ namespace FlightSimTools
             label4 = new Label();
             textBox1 = new TextBox();
             button4 = new Button();
-            label5 = new Label();
             panel1.SuspendLayout();
             panel2.SuspendLayout();
             SuspendLayout();
@@ -165,21 +164,10 @@ namespace FlightSimTools
             button4.UseVisualStyleBackColor = true;
             button4.Click += button4_Click;
             // 
-            // label5
-            // 
-            label5.AutoSize = true;
-            label5.Font = new Font("Lucida Console", 27.75F, FontStyle.Bold, GraphicsUnit.Point);
-            label5.Location = new Point(61, 500);
-            label5.Name = "label5";
-            label5.Size = new Size(638, 37);
-            label5.TabIndex = 8;
-            label5.Text = "This page does not work yet";
-            // 
             // BackupControl
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
-            Controls.Add(label5);
             Controls.Add(panel2);
             Controls.Add(panel1);
             Controls.Add(label3);
@@ -211,6 +199,5 @@ namespace FlightSimTools
         private Button button4;
         private Label label4;
         private TextBox textBox1;
-        private Label label5;
     }
 }

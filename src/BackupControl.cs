@@ -35,7 +35,7 @@ namespace FlightSimTools
             backupFolders = new string[dirs.Length];
             for (int i = 0; i < dirs.Length; i++)
             {
-                string[] spl = dirs[i].Split("\\");
+                string[] spl = dirs[i].Split('\\', '/');
                 string lasti = spl[spl.Length - 1];
                 backupFolders[i] = lasti;
                 listBox1.Items.Add(lasti);
@@ -184,7 +184,7 @@ namespace FlightSimTools
             // Only the first subfolder is restored. A backup made by this screen holds exactly one
             // folder, named after the profile it came from.
             string copySource = folders[0];
-            string[] folders1 = copySource.Split("\\");
+            string[] folders1 = copySource.Split('\\', '/');
             // The backup's subfolder name doubles as the profile folder name under WgsFolder, so
             // restore targets the profile that was backed up, not the one selected in listBox2.
             string copyDest = folders1[folders1.Length - 1];

@@ -30,7 +30,7 @@ namespace FlightSimTools.stuff
             string[] files = Directory.GetFiles(flightsim.WgsFolder + "\\" + profile+"\\" + dir);
             foreach(string file in files) 
             {
-                string[] fs = file.Split("\\");
+                string[] fs = file.Split('\\', '/');
                 // Checks only the file name, the last path segment, so a folder name containing
                 // "container" does not exclude its files.
                 if (!(fs[fs.Length-1].Contains("container")))
@@ -78,7 +78,7 @@ namespace FlightSimTools.stuff
             Valid = true;
             foreach (string dir in Directory.GetDirectories(flightsim.WgsFolder + "\\" + profile, "*"))
             {
-                string[] ds = dir.Split("\\");
+                string[] ds = dir.Split('\\', '/');
                 string d = ds[ds.Length - 1];
                 fplans.Add(d);
                 FindInputConfigs(flightsim, profile, d);
@@ -93,9 +93,9 @@ namespace FlightSimTools.stuff
             {
                 StartInfo =
                 {
-                    FileName="c:\\windows\\system32\\icacls.exe",
+                    FileName="icacls",
                     WorkingDirectory=flightsim.WgsFolder,
-                    ArgumentList={ profile },
+                    Arguments=profile,
                     UseShellExecute=false,
                     RedirectStandardOutput=true,
                     RedirectStandardError=true

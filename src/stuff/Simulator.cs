@@ -26,7 +26,7 @@ namespace FlightSimTools.stuff
             {
                 // Only the last segment is used, so full paths and bare folder names both resolve
                 // under the profile folder.
-                string[] ds = dir.Split("\\");
+                string[] ds = dir.Split('\\', '/');
                 string d = ds[ds.Length - 1];
                 System.IO.Directory.Delete(this.WgsFolder + "\\" + profile.Name + "\\" + d, true);
             }
@@ -54,7 +54,7 @@ namespace FlightSimTools.stuff
                 Valid = true;
                 foreach (string dir in System.IO.Directory.GetDirectories(WgsFolder, "*"))
                 {
-                    string[] ds = dir.Split("\\");
+                    string[] ds = dir.Split('\\', '/');
                     string d = ds[ds.Length - 1];
                     // A folder named "t" is not treated as a profile.
                     if (d != "t")
