@@ -19,12 +19,11 @@ namespace FlightSimTools.Tests
 
         private ListBox BackupList => Find<ListBox>("listBox1");
 
-        private string MakeBackup(string name, string profile)
+        private void MakeBackup(string name, string profile)
         {
             string backup = Path.Combine(Backups, name, profile);
             Directory.CreateDirectory(backup);
             File.WriteAllText(Path.Combine(backup, "containers.index"), "backed up");
-            return backup;
         }
 
         public override void Dispose()
