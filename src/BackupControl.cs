@@ -105,6 +105,11 @@ namespace FlightSimTools
 
         private void button4_Click(object sender, EventArgs e)
         {
+            // Without a backup name the profile folder would land directly in backuppath and be
+            // listed as a backup.
+            if (string.IsNullOrWhiteSpace(textBox1.Text))
+                return;
+
             // Layout is backuppath\backup name\profile name; restore relies on this nesting.
             Directory.CreateDirectory(backuppath + "\\" + textBox1.Text + "\\" + simulator.Profiles[listBox2.SelectedIndex].Name);
             DirStuff.CopyDirectory(simulator.WgsFolder + "\\" + simulator.Profiles[listBox2.SelectedIndex].Name, backuppath + "\\" + textBox1.Text + "\\" + simulator.Profiles[listBox2.SelectedIndex].Name, true);
@@ -179,7 +184,10 @@ namespace FlightSimTools
             string[] folders = Directory.GetDirectories(backuppath + "\\" + selectedProfile, "*");
 
             if (folders.Length == 0)
+            {
+                ((ConfirmationDialog)sender).Dispose();
                 return;
+            }
 
             // Only the first subfolder is restored. A backup made by this screen holds exactly one
             // folder, named after the profile it came from.

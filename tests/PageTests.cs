@@ -69,6 +69,10 @@ namespace FlightSimTools.Tests
             MakeProfile("p1");
             OpenPage();
 
+            Find<TextBox>("textBox1").Text = "";
+            Click("button4");
+            Assert.False(Directory.Exists(Path.Combine(Backups, "p1")));
+
             Find<TextBox>("textBox1").Text = "mine";
             Click("button4");
 

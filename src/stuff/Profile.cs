@@ -89,7 +89,7 @@ namespace FlightSimTools.stuff
             {
                 ControllerConfigs = new ControllerConfig[0];
             }
-            var process = new Process
+            using var process = new Process
             {
                 StartInfo =
                 {
