@@ -36,9 +36,9 @@ namespace FlightSimTools
             for (int i = 0; i < dirs.Length; i++)
             {
                 string[] spl = dirs[i].Split('\\', '/');
-                string lasti = spl[spl.Length - 1];
-                backupFolders[i] = lasti;
-                listBox1.Items.Add(lasti);
+                string backupName = spl[spl.Length - 1];
+                backupFolders[i] = backupName;
+                listBox1.Items.Add(backupName);
             }
             // With no backups, a placeholder item is shown; the SelectedIndexChanged handlers
             // compare against these exact strings to keep the action panels hidden.
@@ -123,8 +123,8 @@ namespace FlightSimTools
             if (listBox1.SelectedIndex == -1)
                 return;
 
-            // Disables the lists and panels while the dialog is open, so the selection Cd_Confirm
-            // reads cannot change underneath it.
+            // Disables the lists and panels while the dialog is open, so the selection
+            // Cd_ConfirmDelete reads cannot change underneath it.
             listBox1.Enabled = false;
             listBox2.Enabled = false;
             panel1.Enabled = false;
@@ -135,13 +135,13 @@ namespace FlightSimTools
             // Disposed fires on both confirm and cancel, so Cd_Disposed is the single place that
             // re-enables the controls and rebuilds the lists.
             cd.Disposed += Cd_Disposed;
-            cd.Confirm += Cd_Confirm;
+            cd.Confirm += Cd_ConfirmDelete;
             Controls.Add(cd);
             cd.BringToFront();
 
         }
 
-        private void Cd_Confirm(object? sender, EventArgs e)
+        private void Cd_ConfirmDelete(object? sender, EventArgs e)
         {
             // Deletes the whole backup folder, including the profile subfolder inside it.
             Directory.Delete(backuppath + "\\" + backupFolders[listBox1.SelectedIndex], true);
@@ -171,17 +171,17 @@ namespace FlightSimTools
             ConfirmationDialog cd = new("Are you sure you want to Restore this backup?\r\nThis will overwrite current profile");
             cd.Location = new Point(150, 150);
             cd.Disposed += Cd_Disposed;
-            cd.Confirm += Cd_Confirm1;
+            cd.Confirm += Cd_ConfirmRestore;
             Controls.Add(cd);
             cd.BringToFront();
         }
 
-        private void Cd_Confirm1(object? sender, EventArgs e)
+        private void Cd_ConfirmRestore(object? sender, EventArgs e)
         {
             // Read before any delete or copy; backupFolders is index-aligned with listBox1 because
             // ReloadData adds them in the same loop. The placeholder item has no entry here.
-            string selectedProfile = backupFolders[listBox1.SelectedIndex];
-            string[] folders = Directory.GetDirectories(backuppath + "\\" + selectedProfile, "*");
+            string selectedBackup = backupFolders[listBox1.SelectedIndex];
+            string[] folders = Directory.GetDirectories(backuppath + "\\" + selectedBackup, "*");
 
             if (folders.Length == 0)
             {
@@ -192,10 +192,10 @@ namespace FlightSimTools
             // Only the first subfolder is restored. A backup made by this screen holds exactly one
             // folder, named after the profile it came from.
             string copySource = folders[0];
-            string[] folders1 = copySource.Split('\\', '/');
+            string[] segments = copySource.Split('\\', '/');
             // The backup's subfolder name doubles as the profile folder name under WgsFolder, so
             // restore targets the profile that was backed up, not the one selected in listBox2.
-            string copyDest = folders1[folders1.Length - 1];
+            string copyDest = segments[segments.Length - 1];
 
             if (Directory.Exists(simulator.WgsFolder + "\\" + copyDest))
             {
